@@ -10,8 +10,6 @@ namespace PragmaSQL.ExternalTools
 		{
 			if (ConfigForm.ConfigureExternalTools() == DialogResult.OK)
 			{
-				// Only refresh a tool window that already exists, so accepting the settings dialog
-				// never opens one on its own.
 				if (RunToolForm.HasInstance)
 					RunToolForm.ShowForm(ExternalToolsCfg.Current);
 			}

@@ -6,10 +6,13 @@ namespace PragmaSQL.ExternalTools
 {
 	public class ExternalToolsSubscribeToEventsCommand : AbstractMenuCommand
 	{
+		private static bool subscribed;
+
 		public override void Run()
 		{
-			// Handlers are added on every run with no removal, so running this command twice makes
-			// each event fire its handler twice.
+			if (subscribed)
+				return;
+			subscribed = true;
 			HostServicesSingleton.HostServices.ConfigSvc.DialogOpened += new EventHandler(ucExternalToolsOptions.ConfigSvc_DialogOpened);
 			HostServicesSingleton.HostServices.ConfigSvc.DialogClosed += new EventHandler(ucExternalToolsOptions.ConfigSvc_DialogClosed);
 			HostServicesSingleton.HostServices.ConfigSvc.FinalSelection += new ConfigFinalSelectionEventHandler(ucExternalToolsOptions.ConfigSvc_FinalSelection);

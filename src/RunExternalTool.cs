@@ -7,7 +7,6 @@ namespace PragmaSQL.ExternalTools
 	{
 		public override void Run()
 		{
-			// Reload first so the window shows the saved settings, not stale ones.
 			ExternalToolsCfg.Load();
 			RunToolForm.ShowForm(ExternalToolsCfg.Current);
 		}
